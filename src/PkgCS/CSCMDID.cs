@@ -1,0 +1,199 @@
+namespace PkgCS
+{
+	/// <summary>
+	/// These command codes go on the wire and are shared with the server, so a code must never
+	/// change once it is in use. Inside each explicit block the codes count up by one from the
+	/// block's base value.
+	/// </summary>
+	public enum CSCMDID
+	{
+		CS_HEARTBEAT = 1,
+		CS_KICKOFF,
+		CS_NOTIFY = 4,
+		CS_APK_REQ = 6,
+		CS_APK_RES,
+		/// <summary>
+		/// Login uses the codes 100 and 101.
+		/// </summary>
+		CS_ACCOUNT_LOGIN_REQ = 100,
+		CS_ACCOUNT_LOGIN_RES,
+		/// <summary>
+		/// This block runs from 110 up to CS_IAP_RECHARGE_RES at 133. Each request is followed by
+		/// its response.
+		/// </summary>
+		CS_ACCOUNT_GET_Attribute_REQ = 110,
+		CS_ACCOUNT_GET_Attribute_RES,
+		CS_ACCOUNT_SET_Attribute_REQ,
+		CS_ACCOUNT_SET_Attribute_RES,
+		CS_GAME_SETTLEMENT_REQ,
+		CS_GAME_SETTLEMENT_RES,
+		CS_GET_USER_BAG_REQ,
+		CS_GET_USER_BAG_RES,
+		CS_ITEM_PURCHASE_REQ,
+		CS_ITEM_PURCHASE_RES,
+		CS_GET_ROLE_LIST_REQ,
+		CS_GET_ROLE_LIST_RES,
+		CS_GET_ACHIEVEMENT_REQ,
+		CS_GET_ACHIEVEMENT_RES,
+		CS_GET_PET_LIST_REQ,
+		CS_GET_PET_LIST_RES,
+		CS_GET_CONFIG_REQ,
+		CS_GET_CONFIG_RES,
+		CS_GET_REMOVE_DRAGON_REQ,
+		CS_GET_REMOVE_DRAGON_RES,
+		CS_ACCOUNT_UPD_STATUS_MARK_REQ,
+		CS_ACCOUNT_UPD_STATUS_MARK_RES,
+		CS_IAP_RECHARGE_REQ,
+		CS_IAP_RECHARGE_RES,
+		/// <summary>
+		/// The block restarts at 138, which leaves 134 to 137 unused.
+		/// </summary>
+		CS_GET_HORSE_LIST_REQ = 138,
+		CS_GET_HORSE_LIST_RES,
+		CS_DO_SOMETHING_REQ,
+		CS_DO_SOMETHING_RES,
+		CS_GET_DAILY_TASK_REWARD_REQ,
+		CS_GET_DAILY_TASK_REWARD_RES,
+		/// <summary>
+		/// CS_COMMON_REPORT_REQ (144) has no response code. Because of this, the request codes
+		/// after it are odd, for example CS_GET_PLAYER_INFO_REQ is 145.
+		/// </summary>
+		CS_COMMON_REPORT_REQ,
+		CS_GET_PLAYER_INFO_REQ,
+		CS_GET_PLAYER_INFO_RES,
+		CS_GET_BGP_LIST_REQ,
+		CS_GET_BGP_LIST_RES,
+		CS_QUERY_QUALIFY_REQ,
+		CS_QUERY_QUALIFY_RES,
+		CS_TSS_DATA_REQ,
+		/// <summary>
+		/// This code is a notification paired with the request above it, not a _RES.
+		/// </summary>
+		CS_TSS_DATA_NTF,
+		CS_CHECK_RES_MD5_REQ,
+		CS_CHECK_RES_MD5_RES,
+		CS_DAILY_TASK_SPIN_REQ,
+		CS_DAILY_TASK_SPIN_RES,
+		CS_DAILY_TASK_RESPIN_REQ,
+		CS_DAILY_TASK_RESPIN_RES,
+		CS_CONSUME_ITEM_REQ,
+		CS_CONSUME_ITEM_RES,
+		CS_LUCKY_ITEM_REQ,
+		CS_LUCKY_ITEM_RES,
+		CS_GET_GUIDE_DATA_REQ,
+		CS_GET_GUIDE_DATA_RES,
+		CS_DONE_GUIDE_REQ,
+		CS_DONE_GUIDE_RES,
+		CS_USE_ITEM_REQ,
+		CS_USE_ITEM_RES,
+		CS_GET_NEW_ACHIEVE_REQ,
+		CS_GET_NEW_ACHIEVE_RES,
+		CS_GET_NEW_ACHIEVE_REWARD_REQ,
+		CS_GET_NEW_ACHIEVE_REWARD_RES,
+		CS_DUPLICATESEQ_NTF,
+		CS_GET_STAGE_INFO_REQ,
+		CS_GET_STAGE_INFO_RES,
+		CS_ADVANCE_REQ,
+		CS_ADVANCE_RES,
+		CS_GET_STAGE_CHAPTER_AWARD_INFO_REQ,
+		CS_GET_STAGE_CHAPTER_AWARD_INFO_RES,
+		CS_GET_STAGE_CHAPTER_AWARD_REQ,
+		CS_GET_STAGE_CHAPTER_AWARD_RES,
+		CS_FRAGMENT_TRADE_REQ,
+		CS_FRAGMENT_TRADE_RES,
+		CS_SELL_ITEM_REQ,
+		CS_SELL_ITEM_RES,
+		CS_DECOMPOSE_REQ,
+		CS_DECOMPOSE_RES,
+		CS_BLACK_MARKET_REQ,
+		CS_BLACK_MARKET_RES,
+		CS_PURCHASE_BLACK_MARKET_REQ,
+		CS_PURCHASE_BLACK_MARKET_RES,
+		CS_GET_BOSS_STAGE_INFO_REQ,
+		CS_GET_BOSS_STAGE_INFO_RES,
+		CS_GET_INFINITE_MODE_INFO_REQ,
+		CS_GET_INFINITE_MODE_INFO_RES,
+		CS_BREAKOUT_REQ,
+		CS_BREAKOUT_RES,
+		CS_UNLOCK_STAGE_REQ,
+		/// <summary>
+		/// CS_UNLOCK_STAGE_RES is 199.
+		/// </summary>
+		CS_UNLOCK_STAGE_RES,
+		/// <summary>
+		/// 630 stands alone between the game block and the share block at 671.
+		/// </summary>
+		CS_COMPRESSED_NTF = 630,
+		/// <summary>
+		/// The share commands run from 671 to 683.
+		/// </summary>
+		CS_SHARE_SHOWOFF_TO_QZFRIEND_REQ = 671,
+		CS_SHARE_SHOWOFF_TO_QZFRIEND_RES,
+		CS_SHARE_TICKETSEND_REQ,
+		CS_SHARE_TICKETSEND_RES,
+		CS_SHARE_FRIENDEXCEED_REQ,
+		CS_SHARE_FRIENDEXCEED_RES,
+		CS_TICKET_SEND_GET_SHARE_STATUS_REQ,
+		CS_TICKET_SEND_GET_SHARE_STATUS_RES,
+		CS_SHARE_RECORD_NTF,
+		CS_SHARE_INVITE_REQ,
+		CS_SHARE_INVITE_RES,
+		CS_SHARE_PVP_SEND_REQ,
+		CS_SHARE_PVP_SEND_RES,
+		/// <summary>
+		/// This member starts the 700 block, which holds codes 700 to 703. Codes 711, 730 to 736,
+		/// 750 and 760 are each set explicitly.
+		/// </summary>
+		CS_ACHIEVEMENT_NTF = 700,
+		CS_ACHIEVEMENT_LEADER_NTF,
+		CS_SET_ACHIEVE_FLAG_REQ,
+		CS_SET_ACHIEVE_FLAG_RES,
+		CS_DAILY_ACHIEVEMENT_NTF = 711,
+		CS_ACTIVITY_NTF = 730,
+		CS_GET_ACTIVITY_REQ,
+		CS_GET_ACTIVITY_RES,
+		CS_GET_ACTIVITY_AWARD_REQ,
+		CS_GET_ACTIVITY_AWARD_RES,
+		CS_GET_ACTIVITY_INFO_REQ,
+		CS_GET_ACTIVITY_INFO_NTF,
+		CS_SERVER_TIME_NTF = 750,
+		CS_RUSH_ITEM_NTF = 760,
+		CS_GM_MSG = 800,
+		/// <summary>
+		/// CS_GIVE_UP_GAME is 801 and has no response code, so the request codes after it are even
+		/// again.
+		/// </summary>
+		CS_GIVE_UP_GAME,
+		CS_GET_SIGNIN_REWARD_CONFIG_REQ,
+		CS_GET_SIGNIN_REWARD_CONFIG_RES,
+		CS_SIGNIN_REQ,
+		CS_SIGNIN_RES,
+		CS_GET_VIP_REWARD_REQ,
+		CS_GET_VIP_REWARD_RES,
+		CS_CHANGE_SIGN_REQ,
+		CS_CHANGE_SIGN_RES,
+		CS_ADD_STARS_EXP_REQ,
+		CS_ADD_STARS_EXP_RES,
+		CS_GET_PVP_RANK_LEAGUE_REQ,
+		CS_GET_PVP_RANK_LEAGUE_RES,
+		CS_GET_NEW_BOSS_STAGE_INFO_REQ,
+		CS_NEW_BOSS_STAGE_INFO_NTF,
+		CS_GET_NEW_BOSS_DROP_INFO_REQ,
+		CS_GET_NEW_BOSS_DROP_INFO_RES,
+		CS_CHALLENGE_NEW_BOSS_STAGE_REQ,
+		CS_CHALLENGE_NEW_BOSS_STAGE_RES,
+		CS_RESET_NEW_BOSS_STAGE_REQ,
+		CS_RESET_NEW_BOSS_STAGE_RES,
+		CS_GET_LIMITED_SHOP_INFO_REQ,
+		CS_GET_LIMITED_SHOP_INFO_RES,
+		CS_BUY_LIMITED_SHOP_ITEM_REQ,
+		/// <summary>
+		/// This member is 825. New codes must stay below CS_MAX_COUNT.
+		/// </summary>
+		CS_BUY_LIMITED_SHOP_ITEM_RES,
+		/// <summary>
+		/// CS_MAX_COUNT marks the upper bound for command codes and is not itself a command.
+		/// </summary>
+		CS_MAX_COUNT = 1000
+	}
+}
