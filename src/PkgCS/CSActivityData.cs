@@ -23,7 +23,7 @@ namespace PkgCS
         public int iPriority;
         public int iShowFlag;
         public byte[] szShowJump;
-        public ActivityReward[] astReward;
+        public CSCommonRewardAttributeStruct[] astReward;
 
         public CSActivityData()
         {
@@ -43,10 +43,10 @@ namespace PkgCS
 
             // The reward count is fixed at 5, with no count field on the wire. pack, unpack, load
             // and visualize all loop exactly 5 times and depend on every slot being non-null.
-            astReward = new ActivityReward[5];
+            astReward = new CSCommonRewardAttributeStruct[5];
             for (int i=0; i<5; i++)
             {
-                astReward[i] = new ActivityReward();
+                astReward[i] = new CSCommonRewardAttributeStruct();
             }
         }
         /// <summary>

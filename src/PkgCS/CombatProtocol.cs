@@ -37,12 +37,12 @@ namespace PkgCS {
 
 
         /// <summary>
-        /// Sets every field except chPos, so chPos keeps the runtime default of 0 until it is set
-        /// or read.
+        /// Sets every field to its declared default, chPos to -1 (invalid position).
         /// </summary>
         public CSBlockInfo()
         {
             //default ctor.
+            chPos = -1;
             bBlock = 0;
             nReason = 0;
             bSeq = 0;

@@ -58,7 +58,7 @@ namespace PkgCS
         public static readonly uint VERSION_iPVPPointConsume=(uint)15;
         public int iPVPPointConsume;
         public static readonly uint VERSION_stChallengereward=(uint)15;
-        public challengereward stChallengereward = new challengereward();
+        public CSCommonRewardAttributeStruct stChallengereward = new CSCommonRewardAttributeStruct();
         public static readonly uint VERSION_iGoldForWxVip=(uint)16;
         public int iGoldForWxVip;
         public static readonly uint VERSION_iSeason=(uint)16;
@@ -88,7 +88,7 @@ namespace PkgCS
             this.stPVEXConfig = new PVEXConfig();
             this.iInviteFriendSplit = 0;
             this.iPVPPointConsume = 0;
-            this.stChallengereward = new challengereward();
+            this.stChallengereward = new CSCommonRewardAttributeStruct();
             this.stUrlList = new UrlList();
             this.iAutoUseProp = 0;
             this.iInviteCondition2 = 0;

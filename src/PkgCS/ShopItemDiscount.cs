@@ -1,5 +1,4 @@
 using System;
-using ComTDR;
 using tsf4g_tdr_csharp;
 
 

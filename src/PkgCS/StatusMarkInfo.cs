@@ -1,4 +1,3 @@
-using tsf4g_csharp_interface;
 using tsf4g_tdr_csharp;
 namespace PkgCS
 {
@@ -6,7 +5,7 @@ namespace PkgCS
 	/// Fixed record of two unsigned 32-bit fields written in declaration order, dwType then dwMark,
 	/// so every pack uses 8 bytes.
 	/// </summary>
-	public class StatusMarkInfo : tsf4g_csharp_interface.tsf4g_csharp_interface
+	public class StatusMarkInfo : tsf4g_csharp_interface
 	{
 		/// <summary>
 		/// BASEVERSION equals CURRVERSION, so version 1 is the only layout. Any cutVer other than 0

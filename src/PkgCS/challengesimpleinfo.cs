@@ -20,7 +20,7 @@ namespace PkgCS
         public Int32 iRankType;
         public recentlyscore stScoreoriginal;
         public recentlyscore stScoretarget;
-        public challengereward stChallengereward;
+        public CSCommonRewardAttributeStruct stChallengereward;
         public challengesimpleinfo()
         {
             // Each string field is a fixed 64-byte buffer holding a zero-terminated string, so at
@@ -31,7 +31,7 @@ namespace PkgCS
             szWinner = new byte[64];
             stScoreoriginal = new global::PkgCS.recentlyscore();
             stScoretarget = new global::PkgCS.recentlyscore();
-            stChallengereward = new global::PkgCS.challengereward();
+            stChallengereward = new global::PkgCS.CSCommonRewardAttributeStruct();
         }
 
         /// <summary>
