@@ -102,10 +102,6 @@ public static class Program
     /// <summary>Unpacks (network order) or loads (resource layout) the bytes, then prints the dump.</summary>
     static int Read(dynamic record, byte[] data, uint cutVer, bool load)
     {
-        if (data.Length == 0)
-        {
-            return Fail(TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER);
-        }
         TdrError.ErrorType ret;
         int used = 0;
         if (!load)

@@ -95,7 +95,6 @@ public class RecordTests
         Assert.Equal("forum", Text(read.stUrlList.aszUrl[3]));
         Assert.Equal(5u, read.stChallengereward.dwID);
         Assert.Equal(2u, read.stChallengereward.dwType);
-
     }
 
     [Fact]
