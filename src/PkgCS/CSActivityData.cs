@@ -436,10 +436,9 @@ namespace PkgCS
                 return iRet;
             }
 
-            // The cast to int turns a count above int.MaxValue negative, and a negative count
-            // passes this check and the capacity check. The "1 > count" test still compares the
-            // unsigned value.
-            if ((int)iActivityNameLenOne > srcBuf.getLeftSize())
+            // The count is widened to long, so a count above int.MaxValue fails this check before
+            // the capacity check. The "1 > count" test still compares the unsigned value.
+            if ((long)iActivityNameLenOne > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -484,7 +483,7 @@ namespace PkgCS
                 return iRet;
             }
 
-            if ((int)iActivityTitleLenOne > srcBuf.getLeftSize())
+            if ((long)iActivityTitleLenOne > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -523,7 +522,7 @@ namespace PkgCS
                 return iRet;
             }
 
-            if ((int)iActivityContentLenOne > srcBuf.getLeftSize())
+            if ((long)iActivityContentLenOne > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -562,7 +561,7 @@ namespace PkgCS
                 return iRet;
             }
 
-            if ((int)iActivityUrlLenOne > srcBuf.getLeftSize())
+            if ((long)iActivityUrlLenOne > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -632,7 +631,7 @@ namespace PkgCS
                 return iRet;
             }
 
-            if ((int)iShowJumpLenOne > srcBuf.getLeftSize())
+            if ((long)iShowJumpLenOne > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
