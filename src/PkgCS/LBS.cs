@@ -433,7 +433,7 @@ namespace PkgCS
 		  return iRet;
 		}
 
-		if ((int)iszMacLen > srcBuf.getLeftSize())
+		if ((long)iszMacLen > srcBuf.getLeftSize())
 		{
 		    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
