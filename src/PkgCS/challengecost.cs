@@ -315,14 +315,13 @@ namespace PkgCS
             for (int i = 0; i < (int)dwItemCount; ++i)
             {
                 //输出成员名和成员值
-                iRet = destBuf.sprintf("{0:d}", ItemList[i]);
+                iRet = destBuf.sprintf(" {0:d}", ItemList[i]);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;
                 }
             }
-            // The item values are printed with no separator between them; one separator follows
-            // the whole list.
+            // Each item value is preceded by a space; one separator follows the whole list.
             iRet = destBuf.sprintf("{0}",separator);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
