@@ -304,7 +304,7 @@ namespace PkgCS
             }
             // The stated length is checked against the bytes still unread and against the 64-byte
             // field before any copy, so a corrupt length cannot read past either.
-            if ((int)iTmpszOpenidLen > srcBuf.getLeftSize())
+            if ((long)iTmpszOpenidLen > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -339,7 +339,7 @@ namespace PkgCS
             {
                 return iRet;
             }
-            if ((int)iTmpszOpenidfriendLen > srcBuf.getLeftSize())
+            if ((long)iTmpszOpenidfriendLen > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -396,7 +396,7 @@ namespace PkgCS
             {
                 return iRet;
             }
-            if ((int)iTmpszWinnerLen > srcBuf.getLeftSize())
+            if ((long)iTmpszWinnerLen > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
