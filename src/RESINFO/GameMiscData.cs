@@ -2712,8 +2712,8 @@ namespace RESINFO
             {
                 return iRet;
             }
-            // The array is printed as a header naming three elements, then the values written one
-            // after another with no separator between them, then a single separator at the end.
+            // The array is printed as a header naming three elements, then the values, each
+            // preceded by a space, then a single separator at the end.
             iRet = TdrBufUtil.printArray( ref destBuf, indent, separator, "[RebornEvents]", 3);
             if ( TdrError.ErrorType.TDR_NO_ERROR != iRet )
             {
@@ -2721,7 +2721,7 @@ namespace RESINFO
             }
             for(int i = 0; i<3; i++)
             {
-                iRet = destBuf.sprintf("{0:d}", RebornEvents[i]);
+                iRet = destBuf.sprintf(" {0:d}", RebornEvents[i]);
                 if ( TdrError.ErrorType.TDR_NO_ERROR != iRet )
                 {
                     return iRet;
