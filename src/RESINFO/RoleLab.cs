@@ -254,7 +254,7 @@ namespace RESINFO
 			
 			// The declared size is checked against the bytes left before anything is copied. A
 			// truncated buffer fails here, not partway through a string.
-			if( (int)maxSize_szPrecureName>srcBuf.getLeftSize())
+			if( (long)maxSize_szPrecureName>srcBuf.getLeftSize())
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 	
 			// A size larger than the field's array is rejected, so the copy cannot overflow
@@ -288,7 +288,7 @@ namespace RESINFO
 			
 			// These checks follow the same order as for szPrecureName: room left, array cap,
 			// nonzero, then terminator position.
-			if( (int)maxSize_szCharacterName>srcBuf.getLeftSize())
+			if( (long)maxSize_szCharacterName>srcBuf.getLeftSize())
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 	
 			if( (int)maxSize_szCharacterName> szCharacterName.GetLength(0))
@@ -314,7 +314,7 @@ namespace RESINFO
 				return nRet;
 			
 			// The array cap here is 128 bytes.
-			if( (int)maxSize_szSchoolName>srcBuf.getLeftSize())
+			if( (long)maxSize_szSchoolName>srcBuf.getLeftSize())
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 	
 			if( (int)maxSize_szSchoolName> szSchoolName.GetLength(0))
@@ -340,7 +340,7 @@ namespace RESINFO
 				return nRet;
 			
 			// The array cap here is 800 bytes.
-			if( (int)maxSize_szCharacterDESC>srcBuf.getLeftSize())
+			if( (long)maxSize_szCharacterDESC>srcBuf.getLeftSize())
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 	
 			if( (int)maxSize_szCharacterDESC> szCharacterDESC.GetLength(0))
