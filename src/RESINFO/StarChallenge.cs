@@ -830,7 +830,7 @@ namespace RESINFO
             }
             for (int i = 0; i < 3; i++)
             {
-                ret = destBuf.sprintf("{0:d}", new object[] { Role[i] });
+                ret = destBuf.sprintf(" {0:d}", new object[] { Role[i] });
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;
@@ -851,7 +851,7 @@ namespace RESINFO
             }
             for (int i = 0; i < 3; i++)
             {
-                ret = destBuf.sprintf("{0:d}", new object[] { MissionType[i] });
+                ret = destBuf.sprintf(" {0:d}", new object[] { MissionType[i] });
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;
@@ -879,7 +879,7 @@ namespace RESINFO
             }
             for (int i = 0; i < 3; i++)
             {
-                ret = destBuf.sprintf("{0:d}", new object[] { Param1[i] });
+                ret = destBuf.sprintf(" {0:d}", new object[] { Param1[i] });
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;
