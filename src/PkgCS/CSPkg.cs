@@ -302,7 +302,7 @@ namespace PkgCS
 
               // The length prefix is checked against the bytes left before anything is copied. A
               // prefix larger than the remaining input fails here and never reaches readCString.
-              if ((int)udwCStrLen > srcBuf.getLeftSize())
+              if ((long)udwCStrLen > srcBuf.getLeftSize())
               {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ ;
               }
@@ -353,7 +353,7 @@ namespace PkgCS
                 return ret;
               }
 
-              if ((int)udwCStrLen > srcBuf.getLeftSize())
+              if ((long)udwCStrLen > srcBuf.getLeftSize())
               {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ ;
               }

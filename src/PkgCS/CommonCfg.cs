@@ -561,7 +561,7 @@ namespace PkgCS
             
             // The length prefix is checked against the bytes left before anything is copied, so a
             // prefix larger than the remaining input fails here rather than inside readCString.
-            if ((int)iCurLen0 > srcBuf.getLeftSize())
+            if ((long)iCurLen0 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -616,7 +616,7 @@ namespace PkgCS
             
             // Same checks as for szChargePF: fits in the input, fits in 256 bytes, is at least 1,
             // ends in zero, and has no earlier zero.
-            if ((int)iCurLen1 > srcBuf.getLeftSize())
+            if ((long)iCurLen1 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -106,7 +106,7 @@ namespace PkgCS
             {
                 return iRet;
             }
-            if ((int)strSize > srcBuf.getLeftSize())
+            if ((long)strSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -222,7 +222,7 @@ namespace PkgCS
 
             // The prefix must fit in the remaining input, must not exceed the 64-byte field, and
             // must be at least 1 so there is room for the terminator.
-            if ((int)nLenCounted > srcBuf.getLeftSize())
+            if ((long)nLenCounted > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -281,7 +281,7 @@ namespace RESINFO
 
 			// Check the prefix against remaining input before reading, so a bad length fails
 			// cleanly instead of over-reading.
-			if ((int)iTmpPkgLen_szPicName > srcBuf.getLeftSize())
+			if ((long)iTmpPkgLen_szPicName > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -333,7 +333,7 @@ namespace RESINFO
 				return terr;
 			}
 
-			if ((int)iTmpPkgLen_szDesc > srcBuf.getLeftSize())
+			if ((long)iTmpPkgLen_szDesc > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

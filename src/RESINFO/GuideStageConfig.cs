@@ -143,7 +143,7 @@ namespace RESINFO
             if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
             // Checks the prefix against the remaining bytes and the array size before any copy, so
             // a bad prefix can neither read past the buffer nor overrun the array.
-            if ((int)szEmbedMiniScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            if ((long)szEmbedMiniScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             if ((int)szEmbedMiniScript_attrCount > this.szEmbedMiniScript.GetLength(0)) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             // A prefix of 0 is rejected because even an empty string carries its terminator.
             if ((uint)1 > szEmbedMiniScript_attrCount) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;

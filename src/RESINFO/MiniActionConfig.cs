@@ -152,7 +152,7 @@ namespace RESINFO
             if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
             // Prefix limits are checked before copying: it must fit the bytes left, fit the
             // 512-byte array, and be at least 1 for the terminator.
-            if ((int)szBeginEventScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            if ((long)szBeginEventScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             if ((int)szBeginEventScript_attrCount > this.szBeginEventScript.GetLength(0)) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             if ((uint)1 > szBeginEventScript_attrCount) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 
@@ -171,7 +171,7 @@ namespace RESINFO
             if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
             // The same checks apply to the action script; any failure returns at once and leaves
             // the later scripts unread.
-            if ((int)szActionScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            if ((long)szActionScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             if ((int)szActionScript_attrCount > this.szActionScript.GetLength(0)) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             if ((uint)1 > szActionScript_attrCount) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 
@@ -188,7 +188,7 @@ namespace RESINFO
             ret = srcBuf.readUInt32(ref szEndEventScript_attrCount);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR) return ret;
             // Checks for the end script, the last field of the record.
-            if ((int)szEndEventScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            if ((long)szEndEventScript_attrCount > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             if ((int)szEndEventScript_attrCount > this.szEndEventScript.GetLength(0)) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             if ((uint)1 > szEndEventScript_attrCount) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 

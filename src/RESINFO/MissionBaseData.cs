@@ -344,7 +344,7 @@ namespace RESINFO
 
             // The claimed length must fit in what is left of the input and in the destination
             // array. Otherwise readCString would overrun one or the other.
-            if ((int)userUsedSize > srcBuf.getLeftSize())
+            if ((long)userUsedSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -408,7 +408,7 @@ namespace RESINFO
                 return iRet;
             }
 
-            if ((int)userUsedSize > srcBuf.getLeftSize())
+            if ((long)userUsedSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -457,7 +457,7 @@ namespace RESINFO
                 return iRet;
             }
 
-            if ((int)userUsedSize > srcBuf.getLeftSize())
+            if ((long)userUsedSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -350,7 +350,7 @@ namespace RESINFO
             }
             // The stated length must fit in what is left of the input. Otherwise the read would
             // run past the end.
-            if ((int)iCountSizeOfszPicture > srcBuf.getLeftSize())
+            if ((long)iCountSizeOfszPicture > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -411,7 +411,7 @@ namespace RESINFO
             {
                 return iRet;
             }
-            if ((int)iCountSizeOfszRare > srcBuf.getLeftSize())
+            if ((long)iCountSizeOfszRare > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -464,7 +464,7 @@ namespace RESINFO
             {
                 return iRet;
             }
-            if ((int)iCountSizeOfszDesc > srcBuf.getLeftSize())
+            if ((long)iCountSizeOfszDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -507,7 +507,7 @@ namespace RESINFO
             {
                 return iRet;
             }
-            if ((int)iCountSizeOfszParam2 > srcBuf.getLeftSize())
+            if ((long)iCountSizeOfszParam2 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

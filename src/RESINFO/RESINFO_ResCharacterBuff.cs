@@ -363,7 +363,7 @@ namespace RESINFO
 
             // The checks run in order: the bytes must be present in the buffer, must fit the
             // field's capacity, and must number at least one for the terminator.
-            if ((int)iSzLenszName > srcBuf.getLeftSize())
+            if ((long)iSzLenszName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -408,7 +408,7 @@ namespace RESINFO
                 return ret;
             }
 
-            if ((int)iSzLenszDesc > srcBuf.getLeftSize())
+            if ((long)iSzLenszDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -448,7 +448,7 @@ namespace RESINFO
                 return ret;
             }
 
-            if ((int)iSzLenszIcon > srcBuf.getLeftSize())
+            if ((long)iSzLenszIcon > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -512,7 +512,7 @@ namespace RESINFO
                 return ret;
             }
 
-            if ((int)iSzLenszValue2 > srcBuf.getLeftSize())
+            if ((long)iSzLenszValue2 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

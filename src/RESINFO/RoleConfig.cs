@@ -556,7 +556,7 @@ namespace RESINFO
 			// The prefix is checked before anything is copied. It must fit in the bytes left in
 			// the buffer, it must fit in the target array, and it must be at least 1 to leave room
 			// for the terminator. A prefix of 0 is refused rather than read as an empty string.
-			if( (int)(dwStrSize) > srcBuf.getLeftSize() )
+			if( (long)(dwStrSize) > srcBuf.getLeftSize() )
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -661,7 +661,7 @@ namespace RESINFO
 			{
 				return iRet;
 			}
-			if( (int)(dwStrSize1) > srcBuf.getLeftSize() )
+			if( (long)(dwStrSize1) > srcBuf.getLeftSize() )
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -744,7 +744,7 @@ namespace RESINFO
 			{
 				return iRet;
 			}
-			if( (int)(dwStrSize2) > srcBuf.getLeftSize() )
+			if( (long)(dwStrSize2) > srcBuf.getLeftSize() )
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -881,7 +881,7 @@ namespace RESINFO
 			{
 				return iRet;
 			}
-			if( (int)(dwStrSize3) > srcBuf.getLeftSize() )
+			if( (long)(dwStrSize3) > srcBuf.getLeftSize() )
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

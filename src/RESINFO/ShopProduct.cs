@@ -262,7 +262,7 @@ public class ShopProduct : tsf4g_csharp_interface {
         // The length prefix is read from the buffer and checked three ways before any string bytes
         // are copied: it must fit in the remaining input, it must fit in the field's array, and it
         // must be at least 1 for the terminator.
-        if ((int)szRealName_sizeinfo_0 > srcBuf.getLeftSize())
+        if ((long)szRealName_sizeinfo_0 > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -295,7 +295,7 @@ public class ShopProduct : tsf4g_csharp_interface {
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
             return iRet;
         }
-        if ((int)szDesc_sizeinfo_1 > srcBuf.getLeftSize())
+        if ((long)szDesc_sizeinfo_1 > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -337,7 +337,7 @@ public class ShopProduct : tsf4g_csharp_interface {
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
             return iRet;
         }
-        if ((int)szPurchaseEffect_sizeinfo_2 > srcBuf.getLeftSize())
+        if ((long)szPurchaseEffect_sizeinfo_2 > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -395,7 +395,7 @@ public class ShopProduct : tsf4g_csharp_interface {
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
             return iRet;
         }
-        if ((int)szAttachment_sizeinfo_3 > srcBuf.getLeftSize())
+        if ((long)szAttachment_sizeinfo_3 > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }

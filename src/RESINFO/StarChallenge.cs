@@ -408,7 +408,7 @@ namespace RESINFO
                 }
                 // The stored length is checked against the bytes remaining before anything is
                 // read. This stops a corrupt length from running past the end of the input.
-                if ((int)strSize > srcBuf.getLeftSize())
+                if ((long)strSize > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -470,7 +470,7 @@ namespace RESINFO
                 {
                     return ret;
                 }
-                if ((int)strSize > srcBuf.getLeftSize())
+                if ((long)strSize > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -516,7 +516,7 @@ namespace RESINFO
                 {
                     return ret;
                 }
-                if ((int)strSize > srcBuf.getLeftSize())
+                if ((long)strSize > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -550,7 +550,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            if ((int)reward1Size > srcBuf.getLeftSize())
+            if ((long)reward1Size > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -584,7 +584,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            if ((int)reward2Size > srcBuf.getLeftSize())
+            if ((long)reward2Size > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -617,7 +617,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            if ((int)reward3Size > srcBuf.getLeftSize())
+            if ((long)reward3Size > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

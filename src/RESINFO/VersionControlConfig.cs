@@ -167,7 +167,7 @@ namespace RESINFO
                 return (iRet);  
             // This is checked against the bytes left before the array size, so a truncated buffer
             // is reported as short rather than as an oversized string.
-            if ((Int32)(iCurSize) > srcBuf.getLeftSize())  
+            if ((Int64)(iCurSize) > srcBuf.getLeftSize())  
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;  
               
             if ((Int32)(iCurSize) > szOpenTime.GetLength(0))  

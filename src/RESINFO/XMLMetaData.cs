@@ -219,7 +219,7 @@ namespace RESINFO
 
             // Checking against the remaining bytes first turns a corrupt or truncated prefix into
             // a short-buffer error instead of an over-read.
-            if ((int)(iSzNameLen) > srcBuf.getLeftSize())
+            if ((long)(iSzNameLen) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -262,7 +262,7 @@ namespace RESINFO
             }
 
             // Same validation chain as the name, against the 128-byte reward array.
-            if ((int)(iSzRewardLen) > srcBuf.getLeftSize())
+            if ((long)(iSzRewardLen) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
