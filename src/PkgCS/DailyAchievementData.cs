@@ -143,7 +143,7 @@ namespace PkgCS
             }
             for (int i = 0; i < (int)DAILYACHIEVEMENTID.DAILY_ACHIEVEMENT_COUNT; i++)
             {
-                iRet = destBuf.sprintf("{0:d}", aiValue[i]);
+                iRet = destBuf.sprintf(" {0:d}", aiValue[i]);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

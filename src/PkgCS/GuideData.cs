@@ -245,7 +245,7 @@ namespace PkgCS
             }
             for (int i1 = 0; i1 < this.iCount; i1++)
             {
-                iRet = destBuf.sprintf("{0:d}",(UInt32)(this.GuideInfo[i1]));
+                iRet = destBuf.sprintf(" {0:d}",(UInt32)(this.GuideInfo[i1]));
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

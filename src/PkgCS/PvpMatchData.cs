@@ -435,7 +435,7 @@ namespace PkgCS
             }
             for (int i1 = 0; i1 < 16; i1++)
             {
-                iRet = destBuf.sprintf("{0:d}", (Int32)(this.statis[i1]));
+                iRet = destBuf.sprintf(" {0:d}", (Int32)(this.statis[i1]));
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;

@@ -438,7 +438,7 @@ namespace PkgCS
 			}
 			for(int i0=0;i0<iCount;++i0)
 			{
-				iRet = destBuf.sprintf( "{0:d}" , value[i0] );
+				iRet = destBuf.sprintf( " {0:d}" , value[i0] );
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

@@ -480,7 +480,7 @@ public class pvpItemInfo : tsf4g_csharp_interface {
 
         for (int i0=0; i0<10; ++i0)
         {
-            ret = destBuf.sprintf("{0:d}", this.scorearray[i0]);
+            ret = destBuf.sprintf(" {0:d}", this.scorearray[i0]);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -501,7 +501,7 @@ public class pvpItemInfo : tsf4g_csharp_interface {
 
         for (int i0=0; i0<10; ++i0)
         {
-            ret = destBuf.sprintf("{0:d}", this.distancearray[i0]);
+            ret = destBuf.sprintf(" {0:d}", this.distancearray[i0]);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -522,7 +522,7 @@ public class pvpItemInfo : tsf4g_csharp_interface {
 
         for (int i0=0; i0<10; ++i0)
         {
-            ret = destBuf.sprintf("{0:d}", this.resultarray[i0]);
+            ret = destBuf.sprintf(" {0:d}", this.resultarray[i0]);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;

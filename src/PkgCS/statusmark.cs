@@ -245,9 +245,9 @@ public class statusmark : tsf4g_csharp_interface
         for (int i0 = 0; i0 < this.iCount; ++i0)
         {
 
-            // Each flag is printed on the array line with no separator between values; one
-            // separator ends the whole line.
-            terrno = destBuf.sprintf("{0:d}", this.flag[i0]);
+            // Each flag is printed on the array line after a space; one separator ends the
+            // whole line.
+            terrno = destBuf.sprintf(" {0:d}", this.flag[i0]);
 
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != terrno)
             {

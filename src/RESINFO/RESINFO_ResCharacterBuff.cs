@@ -790,7 +790,7 @@ namespace RESINFO
             }
             for (int i = 0; i < 3; ++i)
             {
-                ret = destBuf.sprintf("{0:d}", szColor[i]);
+                ret = destBuf.sprintf(" {0:d}", szColor[i]);
                 if(ret != 0)
                 {
                     return ret;

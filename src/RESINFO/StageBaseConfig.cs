@@ -1913,7 +1913,7 @@ namespace RESINFO
 			
 			for (int index = 0; index < (int)(3); ++index )
 			{
-				iRet = destBuf.sprintf("{0:d}", StrongLevel[index]);
+				iRet = destBuf.sprintf(" {0:d}", StrongLevel[index]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -2022,7 +2022,7 @@ namespace RESINFO
 			
 			for (int index = 0; index < (int)(30); ++index )
 			{
-				iRet = destBuf.sprintf("{0:d}", Monsters[index]);
+				iRet = destBuf.sprintf(" {0:d}", Monsters[index]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -2061,7 +2061,7 @@ namespace RESINFO
 			
 			for (int index = 0; index < (int)(7); ++index )
 			{
-				iRet = destBuf.sprintf("{0:d}", Block[index]);
+				iRet = destBuf.sprintf(" {0:d}", Block[index]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -2140,7 +2140,7 @@ namespace RESINFO
 			
 			for (int index = 0; index < (int)(3); ++index )
 			{
-				iRet = destBuf.sprintf("{0:d}", Stars[index]);
+				iRet = destBuf.sprintf(" {0:d}", Stars[index]);
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
