@@ -82,4 +82,17 @@ public class ResourceTests
         Assert.StartsWith("[stHead]\n [dwLen]: 0\n [wMagic]: 999\n", text);
         Assert.Contains("\n [szOpenid]: ab\n [dwSequenceId]: 7\n[stBody]\n [stCSNewBossStageInfoNtf]\n  [iMaxPassStageID]: 11\n  [iCurrStageID]: -2\n", text);
     }
+
+    [Fact]
+    public void TextDumpSeparatesArrayValues()
+    {
+        PkgCS.challengecost cost = new PkgCS.challengecost();
+        cost.dwItemCount = 2;
+        cost.ItemList[0] = 5;
+        cost.ItemList[1] = 6;
+        string text = "";
+
+        Assert.Equal(OK, cost.visualize(ref text, 0, '\n'));
+        Assert.EndsWith("[ItemList][2]:  5 6\n", text);
+    }
 }
