@@ -57,7 +57,7 @@ namespace tsf4g_tdr_csharp
         public static TdrError.ErrorType printArray(ref TdrVisualBuf buf, int indent, char separator, string name, long count)
         {
             head(ref buf, indent, name);
-            return buf.sprintf("[{0}]: ", count);
+            return buf.sprintf("[{0}]:", count);
         }
     }
 }

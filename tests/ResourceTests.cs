@@ -93,6 +93,6 @@ public class ResourceTests
         string text = "";
 
         Assert.Equal(OK, cost.visualize(ref text, 0, '\n'));
-        Assert.EndsWith("[ItemList][2]:  5 6\n", text);
+        Assert.EndsWith("[ItemList][2]: 5 6\n", text);
     }
 }
